@@ -1,0 +1,67 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Job 1: the launch object, the texts, the menu, and the rate and share prompts.</summary>
+public class LaunchTests : Play
+{
+    [Fact]
+    public void LaunchKeepsStartGameMakesTheLeaderboardAndLoadsTheMenu()
+    {
+        Start(SystemLanguage.Japanese);
+
+        Assert.Contains("scene loaded: MENU", lines);
+        Assert.NotNull(GameObject.Find("StartGame").GetComponent<OneStartGame>());
+        Assert.NotNull(GameObject.Find("LeaderBoard").GetComponent<GooglePlayManager>());
+        Assert.Equal("今日はどうしようかな？", OneStartGame._txtstatuslever);
+        Assert.Equal(1, SettingData.GetRateApp());
+        Assert.Equal(1, SettingData.GetShareApp());
+        Assert.Null(AndroidRateUsPopUp.open);
+    }
+
+    [Fact]
+    public void RatePromptShowsOnlyAtTwentyAndEachAnswerStoresItsCount()
+    {
+        Start(settings: () => SettingData.SetRateApp(19));
+        Assert.Null(AndroidRateUsPopUp.open);
+        Assert.Equal(20, SettingData.GetRateApp());
+
+        foreach (var (answer, stored) in new[] { ("RATED", 30), ("REMIND", 10), ("DECLINED", 30) })
+        {
+            Restart();
+            Assert.Contains(lines, l => l.StartsWith("popup: Rate App | Thank you very much for playing."));
+            Assert.Equal(20, SettingData.GetRateApp());
+            Do("answer " + answer);
+            Assert.Equal(stored, SettingData.GetRateApp());
+            SettingData.SetRateApp(20);
+        }
+    }
+
+    [Fact]
+    public void SharePromptAtThirtySharesByTheAnswerAndStoresThirtyOne()
+    {
+        Start(settings: () =>
+        {
+            SettingData.SetRateApp(30);
+            SettingData.SetShareApp(30);
+            SettingData.SetTotalScore(123);
+        });
+        Assert.Contains(lines, l => l.StartsWith("popup: Ice Cream Maker Tony’s Shop | Ice Cream Maker Tony’s Shop    Score: 123")
+                                    && l.EndsWith("buttons: Inform on Facebook / Inform on Twitter / Cancel"));
+        Assert.Contains("share (facebook.katana): Ice Cream Maker Tony’s Shop | Ice Cream Maker Tony’s Shop    Score: 123 #androidgames https://goo.gl/Qw4aFI #icecreamtony #gamepromo",
+            Do("answer RATED"));
+        Assert.Equal(31, SettingData.GetShareApp());
+
+        SettingData.SetShareApp(30);
+        Restart();
+        Assert.Contains(Do("answer REMIND"), l => l.StartsWith("share (twi): "));
+        Assert.Equal(31, SettingData.GetShareApp());
+
+        SettingData.SetShareApp(30);
+        Restart();
+        Assert.DoesNotContain(Do("answer DECLINED"), l => l.StartsWith("share"));
+        Assert.Equal(31, SettingData.GetShareApp());
+        Restart();
+        Assert.Null(AndroidRateUsPopUp.open);
+    }
+}
