@@ -440,6 +440,7 @@ namespace UnityEngine
         /// <summary>Forgets every object and timer: a fresh start (saved settings stay).</summary>
         public static void Reset()
         {
+            foreach (GameObject go in objects) Kill(go);
             objects.Clear();
             destroyQueue.Clear();
             invokes.Clear();
