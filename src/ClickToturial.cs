@@ -30,6 +30,7 @@ public class ClickToturial : MonoSingleton<ClickToturial> {
 		lbnumcus.text = numCustomer + string.Empty;
 		//num coin
 		numcoin = 0;
+		SettingData.score = 0;
 		lbCoin.text = numcoin + string.Empty;
 		// comboScore, the score added per served customer, equals the coins added per customer in
 		// ChangeNumCoin: 1, 2 or 3. An unknown level string leaves the previous static value in

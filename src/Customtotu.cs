@@ -144,6 +144,19 @@ public class Customtotu : MonoSingleton<Customtotu> {
 	}
 	
 	/// <summary>
+	/// The Mark's button: serves the waiting customer, counts it and its coins, and walks it out.
+	/// </summary>
+	public void ClickMark() {
+		isCountDownTime = false;
+		Mark.SetActive(false);
+		Arrow.SetActive(false);
+		ClickToturial.Instance.ChangeNumCustomer();
+		ClickToturial.Instance.ChangeNumCoin();
+		isTypeRun = 2;
+		isRun = true;
+	}
+
+	/// <summary>
 	/// Prepares the next customer. numCustomer 4 → sprite 0, 3 → 1, 2 → 2, 1 → 3, so the sprite
 	/// order holds when the round starts with 3 or with 4 customers. isCountDownTime is not reset
 	/// here; the countdown restarts from the full timeSum.
