@@ -57,6 +57,7 @@ public class ManaSpeedContest : MonoSingleton<ManaSpeedContest> {
 		// must stay.
 		CreatMap();
 		Changetbg();
+		ChangeAudio();
 		
 	}
 	void Changetbg(){

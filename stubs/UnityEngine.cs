@@ -119,9 +119,9 @@ namespace UnityEngine
         }
 
         public bool activeInHierarchy =>
-            activeValue && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+            activeValue && (transform.parent is null || transform.parent.gameObject.activeInHierarchy);
 
-        internal GameObject Root => transform.parent == null ? this : transform.parent.gameObject.Root;
+        internal GameObject Root => transform.parent is null ? this : transform.parent.gameObject.Root;
 
         public void SetActive(bool value)
         {
@@ -521,7 +521,7 @@ namespace UnityEngine
             }
             Print("scene loaded: " + name.ToUpperInvariant());
             foreach (GameObject go in Live())
-                if (go.transform.parent == null) Awaken(go);
+                if (go.transform.parent is null) Awaken(go);
         }
 
         static void Kill(GameObject go)
@@ -552,8 +552,8 @@ namespace UnityEngine
 
         static bool IsUnder(GameObject g, GameObject ancestor)
         {
-            for (Transform t = g.transform.parent; t != null; t = t.parent)
-                if (t.gameObject == ancestor) return true;
+            for (Transform t = g.transform.parent; t is not null; t = t.parent)
+                if (ReferenceEquals(t.gameObject, ancestor)) return true;
             return false;
         }
 
@@ -643,7 +643,7 @@ namespace UnityEngine
         {
             List<string> lines = new List<string>();
             foreach (GameObject go in Live())
-                if (go.transform.parent == null) ShowTree(go, 0, lines);
+                if (go.transform.parent is null) ShowTree(go, 0, lines);
             return lines;
         }
 

@@ -1,5 +1,4 @@
 public static partial class Scenes
 {
-    static void SpeedContest() { }
     static void TonyCard() { }
 }
