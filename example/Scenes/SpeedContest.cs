@@ -55,14 +55,14 @@ public static partial class Scenes
         Fill(contest);
     }
 
-    /// <summary>An Animation holding one clip, with its events (time, method name).</summary>
+    /// <summary>The object's Animation, with one more clip and its events (time, method name).</summary>
     static Animation Clip(GameObject go, string name, float length, params (float time, string method)[] events)
     {
         AnimationClip clip = new AnimationClip { name = name, length = length };
         foreach (var (time, method) in events) clip.events.Add(new System.Collections.Generic.KeyValuePair<float, string>(time, method));
-        Animation animation = go.AddComponent<Animation>();
+        Animation animation = go.GetComponent<Animation>() ?? go.AddComponent<Animation>();
         animation.AddClip(clip, name);
-        animation.clip = clip;
+        animation.clip ??= clip;
         return animation;
     }
 
