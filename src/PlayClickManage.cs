@@ -661,6 +661,7 @@ public class PlayClickManage : MonoSingleton<PlayClickManage>
 
     public void ToShop()
     {
+        Time.timeScale = 1;
         Application.LoadLevel("SHOP");
     }
 

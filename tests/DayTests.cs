@@ -179,5 +179,9 @@ public class DayTests : Play
         Do("tap PauseClick");
         Assert.Contains("scene loaded: MENU", Do("tap PauseToHome"));
         Assert.Equal(1f, Time.timeScale);
+
+        Do("tap BtnPlay", "tap BtnEasy", "tap PauseClick");
+        Assert.Contains("scene loaded: SHOP", Do("tap ToShop"));
+        Assert.Equal(1f, Time.timeScale);
     }
 }

@@ -64,4 +64,18 @@ public class LaunchTests : Play
         Restart();
         Assert.Null(AndroidRateUsPopUp.open);
     }
+
+    [Fact]
+    public void SettingsSavedAtTheEndAreSeenByTheNextStart()
+    {
+        string file = System.IO.Path.GetTempFileName();
+        PlayerPrefs.DeleteAll();
+        Launcher.Start(SystemLanguage.English, file);
+        Do("tap BtnSetting", "tap SettingSound");
+        PlayerPrefs.Save();
+        PlayerPrefs.DeleteAll();
+        Launcher.Start(SystemLanguage.English, file);
+        Assert.Equal((0, 2), (SettingData.GetSound(), SettingData.GetRateApp()));
+        System.IO.File.Delete(file);
+    }
 }
