@@ -451,11 +451,7 @@ namespace UnityEngine
         }
 
         /// <summary>A GameObject kept out of the scenes, to be cloned with Instantiate.</summary>
-        public static GameObject Prefab(string name)
-        {
-            GameObject go = new GameObject(name) { prefab = true };
-            return go;
-        }
+        public static GameObject Prefab(string name) => new GameObject(name) { prefab = true };
 
         internal static IEnumerable<GameObject> Live() =>
             objects.Where(g => !g.destroyed && !g.Root.prefab).ToList();
@@ -476,14 +472,16 @@ namespace UnityEngine
             }
             Time.deltaTime = FrameStep * Time.timeScale;
             gameTime += Time.deltaTime;
-            foreach (Behaviour b in Behaviours())
+            // Behaviours made during this frame start in the next one, as in Unity.
+            List<Behaviour> behaviours = Live().SelectMany(g => g.components.OfType<Behaviour>()).ToList();
+            foreach (Behaviour b in behaviours)
             {
                 if (b.started || !Running(b)) continue;
                 b.started = true;
                 if (b is MonoBehaviour) Call(b, "Start");
                 else if (b is Animation a) a.PlayOnStart();
             }
-            foreach (Behaviour b in Behaviours())
+            foreach (Behaviour b in behaviours)
                 if (b is MonoBehaviour && b.started && Running(b)) Call(b, "Update");
             foreach (Timed t in invokes.ToList())
             {
@@ -496,14 +494,12 @@ namespace UnityEngine
                 if (t.owner == null || !t.owner.gameObject.activeInHierarchy) coroutines.Remove(t);
                 else if (t.due <= gameTime) Step(t);
             }
-            foreach (Behaviour b in Behaviours())
+            foreach (Behaviour b in behaviours)
                 if (b is Animation a && Running(a)) a.Tick(Time.deltaTime);
             FlushDestroyed();
         }
 
         static bool Running(Behaviour b) => !b.destroyed && b.enabled && b.gameObject.activeInHierarchy;
-
-        static List<Behaviour> Behaviours() => Live().SelectMany(g => g.components.OfType<Behaviour>()).ToList();
 
         static void LoadScene(string name)
         {
