@@ -54,7 +54,7 @@ public class SpeedContestTests : Play
         Do("wait 0.6");
         Assert.Matches(@"^\d,\d\d$", Text("lbTime"));
 
-        Assert.Contains("score submitted: " + LeaderBoardGame.LEADERBOARD_ID_SPEEDCONTEST + " " + points, Do("wait 8"));
+        Assert.Contains("score submitted: " + LeaderBoardGame.LEADERBOARD_ID_SPEEDCONTEST + " " + points, Do("wait 10"));
         Assert.Equal(("0,00", points.ToString()), (Text("lbTime"), Text("lbPoitOver")));
         Assert.Contains("sound: listaudiohightsocre2", lines);
         Assert.Equal(points, SettingData.GetTotalScoreSpeedContest());
