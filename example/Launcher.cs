@@ -12,6 +12,7 @@ public static class Launcher
     public static void Start(SystemLanguage language, string prefsFile)
     {
         Engine.Reset();
+        AndroidRateUsPopUp.open.Clear();
         Application.systemLanguage = language;
         if (prefsFile != null) PlayerPrefs.Load(prefsFile);
         Engine.BuildScene = Scenes.Build;
@@ -42,10 +43,10 @@ public static class Launcher
                 foreach (string shown in Engine.Show()) Engine.Print(shown);
                 break;
             case "answer":
-                if (AndroidRateUsPopUp.open == null)
+                if (AndroidRateUsPopUp.open.Count == 0)
                     Engine.Print("no popup is open");
                 else if (Enum.TryParse(argument, true, out AndroidDialogResult result))
-                    AndroidRateUsPopUp.open.Close(result);
+                    AndroidRateUsPopUp.open[^1].Close(result);
                 else
                     Engine.Print("answer RATED, REMIND or DECLINED");
                 break;

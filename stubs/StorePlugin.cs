@@ -1,7 +1,7 @@
 // Stand-in for the store plugin (Google Play and iOS services, AdMob, share intents and the
 // rate dialog), which can't be had here. It reaches no service: each call prints what it was
-// asked, scores and achievements are kept per id in memory, and the rate/share popup stays open
-// until the player's answer is passed to Close. A service object lives on a GameObject that is
+// asked, scores and achievements are kept per id in memory, and each rate/share popup stays open
+// until the player's answer is passed to its Close. A service object lives on a GameObject that is
 // kept through scene loads, made on first use unless the scene holds one.
 using System;
 using System.Collections.Generic;
@@ -86,14 +86,16 @@ public enum IOSDialogResult
 /// <summary>The three-button dialog: yes (RATED), later (REMIND) and no (DECLINED).</summary>
 public class AndroidRateUsPopUp
 {
-    /// <summary>The popup waiting for an answer, if any.</summary>
-    public static AndroidRateUsPopUp open;
+    /// <summary>The popups waiting for an answer, the newest (on top) last.</summary>
+    public static readonly List<AndroidRateUsPopUp> open = new List<AndroidRateUsPopUp>();
     public event Action<AndroidDialogResult> ActionComplete;
 
     public static AndroidRateUsPopUp Create(string title, string message, string url, string yes, string later, string no)
     {
         Engine.Print($"popup: {title} | {message.Replace("\n", " ")} | buttons: {yes} / {later} / {no}");
-        return open = new AndroidRateUsPopUp();
+        var popup = new AndroidRateUsPopUp();
+        open.Add(popup);
+        return popup;
     }
 
     public static AndroidRateUsPopUp CreateRate(string title, string message, string url, string yes, string later, string no)
@@ -104,7 +106,7 @@ public class AndroidRateUsPopUp
 
     public void Close(AndroidDialogResult result)
     {
-        open = null;
+        open.Remove(this);
         ActionComplete?.Invoke(result);
     }
 }

@@ -16,14 +16,14 @@ public class LaunchTests : Play
         Assert.Equal("今日はどうしようかな？", OneStartGame._txtstatuslever);
         Assert.Equal(1, SettingData.GetRateApp());
         Assert.Equal(1, SettingData.GetShareApp());
-        Assert.Null(AndroidRateUsPopUp.open);
+        Assert.Empty(AndroidRateUsPopUp.open);
     }
 
     [Fact]
     public void RatePromptShowsOnlyAtTwentyAndEachAnswerStoresItsCount()
     {
         Start(settings: () => SettingData.SetRateApp(19));
-        Assert.Null(AndroidRateUsPopUp.open);
+        Assert.Empty(AndroidRateUsPopUp.open);
         Assert.Equal(20, SettingData.GetRateApp());
 
         foreach (var (answer, stored) in new[] { ("RATED", 30), ("REMIND", 10), ("DECLINED", 30) })
@@ -62,7 +62,22 @@ public class LaunchTests : Play
         Assert.DoesNotContain(Do("answer DECLINED"), l => l.StartsWith("share"));
         Assert.Equal(31, SettingData.GetShareApp());
         Restart();
-        Assert.Null(AndroidRateUsPopUp.open);
+        Assert.Empty(AndroidRateUsPopUp.open);
+    }
+
+    [Fact]
+    public void RateAndSharePromptsAtTheSameStartAreAnsweredTopFirst()
+    {
+        Start(settings: () =>
+        {
+            SettingData.SetRateApp(20);
+            SettingData.SetShareApp(30);
+        });
+        Assert.Contains(Do("answer REMIND"), l => l.StartsWith("share (twi): "));
+        Assert.Equal((20, 31), (SettingData.GetRateApp(), SettingData.GetShareApp()));
+        Do("answer RATED");
+        Assert.Equal(30, SettingData.GetRateApp());
+        Assert.Equal("no popup is open", Do("answer RATED")[0]);
     }
 
     [Fact]
