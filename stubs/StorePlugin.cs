@@ -1,8 +1,8 @@
 // Stand-in for the store plugin (Google Play and iOS services, AdMob, share intents and the
 // rate dialog), which can't be had here. It reaches no service: each call prints what it was
-// asked, scores and achievements are kept per id in memory, and each rate/share popup stays open
-// until the player's answer is passed to its Close. A service object lives on a GameObject that is
-// kept through scene loads, made on first use unless the scene holds one.
+// asked, and each rate/share popup stays open until the player's answer is passed to its Close.
+// A service object lives on a GameObject that is kept through scene loads, made on first use
+// unless the scene holds one.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -37,22 +37,13 @@ public class ISN_Singleton<T> where T : class, new()
 
 public class GooglePlayManager : SA_Singleton<GooglePlayManager>
 {
-    public readonly Dictionary<string, long> scores = new Dictionary<string, long>();
-    public readonly HashSet<string> achievements = new HashSet<string>();
-
-    public void SubmitScoreById(string leaderboardId, long score)
-    {
-        scores[leaderboardId] = score;
+    public void SubmitScoreById(string leaderboardId, long score) =>
         Engine.Print($"score submitted: {leaderboardId} {score}");
-    }
 
     public void ShowLeaderBoardById(string leaderboardId) => Engine.Print("leaderboard shown: " + leaderboardId);
 
-    public void UnlockAchievementById(string achievementId)
-    {
-        achievements.Add(achievementId);
+    public void UnlockAchievementById(string achievementId) =>
         Engine.Print("achievement unlocked: " + achievementId);
-    }
 }
 
 public class AndroidAdMobController : SA_Singleton<AndroidAdMobController>

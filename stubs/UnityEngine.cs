@@ -251,9 +251,7 @@ namespace UnityEngine
 
     public static class Random
     {
-        static System.Random generator = new System.Random();
-
-        public static void InitState(int seed) => generator = new System.Random(seed);
+        static readonly System.Random generator = new System.Random();
 
         /// <summary>The maximum is excluded, as Unity does for ints.</summary>
         public static int Range(int min, int max) => max <= min ? min : generator.Next(min, max);
@@ -348,11 +346,12 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>Nothing is drawn, so playing an effect does nothing.</summary>
     public class ParticleSystem : Component
     {
-        public bool isPlaying;
-
-        public void Play() => isPlaying = true;
+        public void Play()
+        {
+        }
     }
 
     /// <summary>A clip of an Animation: its length and its events (time, method name).</summary>

@@ -43,7 +43,7 @@ public static partial class Scenes
         start.bg.volume = 0.2f;
         start.Preleaderboard = Engine.Prefab("Preleaderboard");
         start.Preleaderboard.AddComponent<GooglePlayManager>();
-        start.listAudiobg = Placeholders<AudioClip>("listAudiobg", 5);
+        Under(start, root, "listAudiobg");
     }
 
     // ---- helpers ----
@@ -79,13 +79,6 @@ public static partial class Scenes
         GameObject go = Obj(name, parent);
         go.AddComponent<BoxCollider>();
         return go.AddComponent<T>();
-    }
-
-    static T[] Placeholders<T>(string field, int count) where T : UnityEngine.Object, new()
-    {
-        T[] list = new T[count];
-        for (int i = 0; i < count; i++) list[i] = new T { name = field + i };
-        return list;
     }
 
     /// <summary>For each named field, a child of the parent named after it, holding what the field holds.</summary>
