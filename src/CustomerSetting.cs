@@ -353,8 +353,8 @@ public class CustomerSetting : MonoSingleton<CustomerSetting> {
 	void OnClick() {
 		panelParent.depth = 1;
 		// An empty build list counts as no tap, so tapping a customer before choosing a cup does
-		// nothing.
-		if (SettingData.ListCreamCreat.Count == 0) {
+		// nothing; so does a customer with no order left, one already served or leaving.
+		if (SettingData.ListCreamCreat.Count == 0 || ListCreamChoose.Count == 0) {
 			isTap = false;
 		} else {
 			isTap = true;

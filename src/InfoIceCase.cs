@@ -136,8 +136,6 @@ public class InfoIceCase : MonoBehaviour {
 	/// </summary>
 	IEnumerator ResetListIceTopping() {
 		yield return new WaitForSeconds(0.35f);
-		// Cases 1 to 7 differ from the cream version only in writing to ListToping rather than
-		// ListspriteCream.
 		for (int i = 0; i < SettingData.ListCreamCreat.Count - 1; i++) {
 			switch (i) {
 			case 0:
@@ -145,37 +143,37 @@ public class InfoIceCase : MonoBehaviour {
 				break;
 			case 1:
 				if((int)SettingData.ListCreamCreat [i] < 30){
-                    ListToping[i - 1].sprite2D = listCreamIt[(int)SettingData.ListCreamCreat[i]];	
+                    ListspriteCream[i - 1].sprite2D = listCreamIt[(int)SettingData.ListCreamCreat[i]];	
 				}
 				break;
 			case 2:
 				if ((int)SettingData.ListCreamCreat [i] < 30) {
-					ListToping [i - 1].sprite2D = listCreamIt [(int)SettingData.ListCreamCreat [i]];
+					ListspriteCream [i - 1].sprite2D = listCreamIt [(int)SettingData.ListCreamCreat [i]];
 				}
 				break;
 			case 3:
 				if ((int)SettingData.ListCreamCreat [i] < 30) {
-					ListToping [i - 1].sprite2D = listCreamIt [(int)SettingData.ListCreamCreat [i]];
+					ListspriteCream [i - 1].sprite2D = listCreamIt [(int)SettingData.ListCreamCreat [i]];
 				}
 				break;
 			case 4:
 				if ((int)SettingData.ListCreamCreat [i] < 30) {
-					ListToping [i - 1].sprite2D = listCreamIt [(int)SettingData.ListCreamCreat [i]];
+					ListspriteCream [i - 1].sprite2D = listCreamIt [(int)SettingData.ListCreamCreat [i]];
 				}
 				break;
 			case 5:
 				if ((int)SettingData.ListCreamCreat [i] < 30) {
-					ListToping [i - 1].sprite2D = listCreamIt [(int)SettingData.ListCreamCreat [i]];
+					ListspriteCream [i - 1].sprite2D = listCreamIt [(int)SettingData.ListCreamCreat [i]];
 				}
 				break;
 			case 6:
 				if ((int)SettingData.ListCreamCreat [i] < 30) {
-					ListToping [i - 1].sprite2D = listCreamIt [(int)SettingData.ListCreamCreat [i]];
+					ListspriteCream [i - 1].sprite2D = listCreamIt [(int)SettingData.ListCreamCreat [i]];
 				}
 				break;
 			case 7:
 				if ((int)SettingData.ListCreamCreat [i] < 30) {
-					ListToping [i - 1].sprite2D = listCreamIt [(int)SettingData.ListCreamCreat [i]];
+					ListspriteCream [i - 1].sprite2D = listCreamIt [(int)SettingData.ListCreamCreat [i]];
 				}
 				break;
 			}

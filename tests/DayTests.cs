@@ -87,6 +87,31 @@ public class DayTests : Play
     }
 
     [Fact]
+    public void TappingAServedCustomerWhileBuildingTheNextOrderIsNoTap()
+    {
+        StartDay("Normal", () => SettingData.SetDate(14));
+        PlayClickManage play = PlayClickManage.Instance;
+        CustomerSetting served = play.listScripCustomer[0], next = play.listScripCustomer[1];
+        Build(served.ListCreamChoose);
+        Do("tap " + served.name, "wait 0.2");
+        Build(next.ListCreamChoose, skip: 1);
+        Assert.DoesNotContain("sound: listaudioSalesFalse0", Do("tap " + served.name));
+        Assert.Equal((1, 2, true), (SettingData.ListCreamCreat.Count, served.isTypeRun, next.bgOder.activeSelf));
+    }
+
+    [Fact]
+    public void EachLayerTakesItsInCupSpriteWhenTheNextIsAdded()
+    {
+        StartDay("Easy");
+        PlayClickManage play = PlayClickManage.Instance;
+        InfoIceCase cream = play.ListCream.First(g => g.activeSelf).GetComponent<InfoIceCase>();
+        Do("tap " + play.ListCup.First(g => g.activeSelf).name, "tap " + cream.name, "wait 0.4",
+            "tap " + play.Listtopping.First(g => g.activeSelf).name, "wait 0.4");
+        Assert.Equal("listCreamIt" + cream.valueIce, cream.ListspriteCream[0].sprite2D.name);
+        Assert.Null(cream.ListToping[0].sprite2D);
+    }
+
+    [Fact]
     public void PatienceByLevelRunsOutAndEndsTheDay()
     {
         StartDay("Hard");

@@ -7,7 +7,7 @@ public static partial class Scenes
 
     /// <summary>
     /// PLAY: PlayClickManage, three customer slots, the counter items and the ice cream being built
-    /// (the cup and seven cream pieces, which the toppings share).
+    /// (the cup and seven cream pieces, each with a topping piece of its own).
     /// </summary>
     static void Play()
     {
@@ -25,6 +25,7 @@ public static partial class Scenes
 
         GameObject built = Obj("IceBuilt", root);
         TweenScale[] pieces = new TweenScale[8];
+        UI2DSprite[] toppings = new UI2DSprite[7];
         for (int i = 0; i < 8; i++)
         {
             GameObject piece = Obj(i == 0 ? "Scalecup" : "_scalecream" + i, built);
@@ -33,7 +34,10 @@ public static partial class Scenes
             piece.AddComponent<TweenPosition>().enabled = false;
             pieces[i] = piece.AddComponent<TweenScale>();
             pieces[i].enabled = false;
-            if (i > 0) typeof(PlayClickManage).GetField(piece.name).SetValue(play, pieces[i]);
+            if (i == 0) continue;
+            typeof(PlayClickManage).GetField(piece.name).SetValue(play, pieces[i]);
+            toppings[i - 1] = Add<UI2DSprite>("topping" + i, piece);
+            toppings[i - 1].gameObject.AddComponent<TweenPosition>().enabled = false;
         }
         play.Scalecup = pieces[0];
 
@@ -65,21 +69,23 @@ public static partial class Scenes
         play.people3 = play.listScripCustomer[2].people;
 
         GameObject counter = Obj("Counter", root);
-        play.ListCup = CounterItems(play, counter, pieces, "ListCup", 3, InfoIceCase.IsIce.CUP);
-        play.ListCream = CounterItems(play, counter, pieces, "ListCream", 15, InfoIceCase.IsIce.CREAM);
-        play.Listtopping = CounterItems(play, counter, pieces, "Listtopping", 4, InfoIceCase.IsIce.TOPPING);
+        play.ListCup = CounterItems(play, counter, pieces, toppings, "ListCup", 3, InfoIceCase.IsIce.CUP);
+        play.ListCream = CounterItems(play, counter, pieces, toppings, "ListCream", 15, InfoIceCase.IsIce.CREAM);
+        play.Listtopping = CounterItems(play, counter, pieces, toppings, "Listtopping", 4, InfoIceCase.IsIce.TOPPING);
         Fill(play);
     }
 
     /// <summary>Counter items of one kind, each with its box sprite, wired to the built pieces.</summary>
-    static GameObject[] CounterItems(PlayClickManage play, GameObject counter, TweenScale[] pieces, string name, int count, InfoIceCase.IsIce kind)
+    static GameObject[] CounterItems(PlayClickManage play, GameObject counter, TweenScale[] pieces, UI2DSprite[] toppings, string name, int count, InfoIceCase.IsIce kind)
     {
         TweenPosition[] creams = new TweenPosition[7];
         UI2DSprite[] creamSprites = new UI2DSprite[7];
+        TweenPosition[] toppingTweens = new TweenPosition[7];
         for (int i = 0; i < 7; i++)
         {
             creams[i] = pieces[i + 1].GetComponent<TweenPosition>();
             creamSprites[i] = pieces[i + 1].GetComponent<UI2DSprite>();
+            toppingTweens[i] = toppings[i].GetComponent<TweenPosition>();
         }
         GameObject[] items = new GameObject[count];
         for (int i = 0; i < count; i++)
@@ -90,9 +96,9 @@ public static partial class Scenes
             item.Cup = pieces[0].GetComponent<TweenPosition>();
             item.SpriteCup = pieces[0].GetComponent<UI2DSprite>();
             item.Cream = creams;
-            item.Topping = creams;
+            item.Topping = toppingTweens;
             item.ListspriteCream = creamSprites;
-            item.ListToping = creamSprites;
+            item.ListToping = toppings;
             item.Salesman = play.Salesman;
             items[i] = Fill(item).gameObject;
         }
