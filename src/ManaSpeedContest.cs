@@ -34,6 +34,7 @@ public class ManaSpeedContest : MonoSingleton<ManaSpeedContest> {
 	private ArrayList dsCup,dscream,dstop;
 	public int isClickIce,countClickIce,vtendice1,vtendice2;
 	public bool isClickIceCase,isCountDownTime;
+	private bool isIceMoving;
 	/// <summary>
 	/// Static so the count survives scene reloads; an interstitial is shown on every second game
 	/// over.
@@ -273,6 +274,7 @@ public class ManaSpeedContest : MonoSingleton<ManaSpeedContest> {
 	public void PauseClick(){
 		Pause.GetComponent<BoxCollider>().enabled=false;
 		Time.timeScale=0;
+		isIceMoving=!isClickIceCase;
 		animIce1.Stop("AnimIceSpeed");
 		animIce2.Stop("AnimIceSpeed");
 		isClickIceCase=false;
@@ -284,7 +286,12 @@ public class ManaSpeedContest : MonoSingleton<ManaSpeedContest> {
 		Pause.GetComponent<BoxCollider>().enabled=true;
 		FormPause.SetActive(false);
 		Time.timeScale=1;
-		isClickIceCase=true;
+		// A tower stopped on its way in starts again, and its ReloadIce allows taps.
+		if(isIceMoving){
+			(isClickIce==1?animIce1:animIce2).Play("AnimIceSpeed");
+		}else{
+			isClickIceCase=true;
+		}
 	}
 	public void ToGomeClick(){
 		// Restore time before leaving, or the next scene would start frozen.

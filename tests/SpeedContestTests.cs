@@ -87,12 +87,14 @@ public class SpeedContestTests : Play
     }
 
     [Fact]
-    public void AFinishedTowerHandsOverOnlyOnceTheOtherIsDealt()
+    public void AFinishedTowerHandsOverOnlyOnceTheOtherIsDealtEvenAcrossAPause()
     {
         StartContest();
         FinishTower();
         Assert.False(Contest.isClickIceCase);
         Assert.Null(Shown("fig"));
+        Do("tap PauseClick", "wait 1", "tap RePlayClick");
+        Assert.False(Contest.isClickIceCase);
         Do("wait 0.6");
         Assert.True(Contest.isClickIceCase);
         Assert.Equal((2, 0), (Contest.isClickIce, Contest.countClickIce));
