@@ -125,8 +125,8 @@ public class Customtotu : MonoSingleton<Customtotu> {
 				break;
 			}
 		}
-		// The countdown keeps running while the customer walks out, so timeRemainings can keep
-		// dropping below zero. Each frame then sets isTypeRun to 3 again.
+		// After a timeout the countdown keeps running while the customer walks out, so
+		// timeRemainings can keep dropping below zero. Each frame then sets isTypeRun to 3 again.
 		if(isCountDownTime) {
 			timeRemainings -=  Time.deltaTime;
 			SettingData.isclickPlay=true;

@@ -49,10 +49,13 @@ public class TutorialTests : Play
     }
 
     [Fact]
-    public void PatienceRunningOutLosesTheRound()
+    public void ServedJustInTimeGoesOnAndPatienceRunningOutLosesTheRound()
     {
         StartRound("HARD");
         Assert.Equal(14f, Customtotu.Instance.timeSum);
+        Do("wait 13.5", "tap ClickMark");
+        Assert.DoesNotContain("scene loaded: OVERSHOP", Do("wait 2.2"));
+        Assert.Equal(1, Customtotu.Instance.isTypeRun);
         Assert.Contains("scene loaded: OVERSHOP", Do("wait 16"));
         Assert.Equal((2, 1, 0), (ShopClickManage.IsOver, SettingData.GetDate(), SettingData.GetCoin()));
     }
