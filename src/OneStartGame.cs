@@ -537,8 +537,8 @@ public class OneStartGame : MonoSingleton<OneStartGame> {
 			_txtTonycard="Tony en Kaart";
 			_txtmessaCard = "U kiest zelf de kaarten van dezelfde foto!";
 			_txtwincard = "Gefeliciteerd!";
-			_txtovercard ="Ijssalon Tony winkel";
-			_txtTieleShareGame=string.Empty;
+			_txtovercard ="Kom terug om opnieuw te spelen!";
+			_txtTieleShareGame="Ijssalon Tony winkel";
 			break;
 			
 		case SystemLanguage.Portuguese:

@@ -1426,9 +1426,8 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 				case 0:
 					arrlistItemSales.Add(200);
 					break;
-				// Topping case 1 adds no price here, even though SetvaluItemCaseShop lists it at
-				// 200.
 				case 1:
+					arrlistItemSales.Add(200);
 					break;
 				case 2:
 					arrlistItemSales.Add(300);
