@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 11: the card game.</summary>
+/// <summary>The card game.</summary>
 public class CardTests : Play
 {
     InfoCard[] Cards => ManageTonyAndCard.Instance.listInfoCard1.Concat(ManageTonyAndCard.Instance.listInfoCard2).ToArray();

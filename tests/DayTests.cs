@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 5 and 6: the level select and a day at the counter.</summary>
+/// <summary>The level select and a day at the counter.</summary>
 public class DayTests : Play
 {
     void StartDay(string level, System.Action settings = null)

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 1: the launch object, the texts, the menu, and the rate and share prompts.</summary>
+/// <summary>The launch object, the texts, the menu, and the rate and share prompts.</summary>
 public class LaunchTests : Play
 {
     [Fact]

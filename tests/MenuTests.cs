@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 2 to 4: the menu, its settings, review and help forms, and its other buttons.</summary>
+/// <summary>The menu, its settings, review and help forms, and its other buttons.</summary>
 public class MenuTests : Play
 {
     [Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-/// <summary>Jobs 8 and 9: the results and the shop.</summary>
+/// <summary>The results and the shop.</summary>
 public class ShopTests : Play
 {
     /// <summary>The results scene with that code, as a round's end loads it.</summary>

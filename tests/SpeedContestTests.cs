@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 10: the speed contest.</summary>
+/// <summary>The speed contest.</summary>
 public class SpeedContestTests : Play
 {
     ManaSpeedContest Contest => ManaSpeedContest.Instance;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 7: the tutorial round.</summary>
+/// <summary>The tutorial round.</summary>
 public class TutorialTests : Play
 {
     void StartRound(string level, int day = 1)
