@@ -88,7 +88,7 @@ public class InfoCard : MonoSingleton<InfoCard> {
 	/// match to numCheck counts a set, a mismatch ends the game.
 	/// </summary>
 	IEnumerator CheckCard(){
-		yield return new WaitForSeconds(0.2f);;
+		yield return new WaitForSeconds(0.2f);
 		if(ManageTonyAndCard.numCheck==5){
 			ManageTonyAndCard.numCheck=numcard;
 			ManageTonyAndCard.isClick=true;

@@ -174,10 +174,8 @@ public class ManaSpeedContest : MonoSingleton<ManaSpeedContest> {
 				fig.localPosition=new Vector3(75f,postFig[7],0f);
 				fig.gameObject.SetActive(false);
 				isClickIceCase=false;
-				// This object is the singleton Instance, so these lines set the same fields as the
-				// plain ones around them.
-				ManaSpeedContest.Instance.isClickIce=2;
-				ManaSpeedContest.Instance.countClickIce=0;
+				isClickIce=2;
+				countClickIce=0;
 				animIce2.Play("AnimIceSpeed");
 				vtice1.localPosition=new Vector3(299f,0f,0f);
 				countClickIce=0;
@@ -194,8 +192,8 @@ public class ManaSpeedContest : MonoSingleton<ManaSpeedContest> {
 				fig.localPosition=new Vector3(75f,postFig[7],0f);
 				fig.gameObject.SetActive(false);
 				isClickIceCase=false;
-				ManaSpeedContest.Instance.isClickIce=1;
-				ManaSpeedContest.Instance.countClickIce=0;
+				isClickIce=1;
+				countClickIce=0;
 				animIce1.Play("AnimIceSpeed");
 				vtice2.localPosition=new Vector3(299f,0f,0f);
 				countClickIce=0;

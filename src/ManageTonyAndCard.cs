@@ -72,13 +72,13 @@ public class ManageTonyAndCard : MonoSingleton<ManageTonyAndCard> {
 	public void ChangeAnimChar(int numchar){
 		switch(numchar){
 		case 0:
-			Char.sprite2D=(listchar[0]);
+			Char.sprite2D=listchar[0];
 			break;
 		case 1:
-			Char.sprite2D=(listchar[1]);
+			Char.sprite2D=listchar[1];
 			break;
 		case 2:
-			Char.sprite2D=(listchar[2]);
+			Char.sprite2D=listchar[2];
 			break;
 		}
 		StartCoroutine(ResetChar());
@@ -104,7 +104,7 @@ public class ManageTonyAndCard : MonoSingleton<ManageTonyAndCard> {
 	}
 	IEnumerator ResetChar(){
 		yield return new WaitForSeconds(0.5f);
-		Char.sprite2D=(listchar[0]);
+		Char.sprite2D=listchar[0];
 	}
 	public void OffMess(){
 		Messa.SetActive(false);

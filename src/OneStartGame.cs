@@ -122,8 +122,6 @@ public class OneStartGame : MonoSingleton<OneStartGame> {
 		// LoadLevel finishes at the end of this frame, so the calls below still run in the launch
 		// scene and fill the texts before the menu appears.
 		loadMenuGame();
-		if(SettingData.GetMusic() == 1){
-		}
 		oneloadlangue=true;
 		// Texts must be set before the rate and share checks, because those popups read
 		// _txtRatedialogAndroid, txtReview, _txtTieleShareGame and the button captions.
