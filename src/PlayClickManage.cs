@@ -935,20 +935,14 @@ public class PlayClickManage : MonoSingleton<PlayClickManage>
     void SetUPMapCream()
     {
 
-        int[] iceCase = new int[3];
-        int[] iceCreamCase = new int[15];
-        int[] iceToppingCase = new int[4];
-        int[] iceCupCase = new int[10];
-        int[] iceCreamCase_ = new int[30];
-        int[] iceToppingCase_ = new int[10];
-        // These getters replace the arrays sized above. The slot loops below read fixed counts of
-        // 3, 15 and 4, so the case arrays must hold at least that many entries.
-        iceCupCase = SettingData.GetIceCup();
-        iceCreamCase_ = SettingData.GetIceCream();
-        iceToppingCase_ = SettingData.GetIceTopping();
-        iceCase = SettingData.GetIceCaseCup();
-        iceCreamCase = SettingData.GetIceCaseCream();
-        iceToppingCase = SettingData.GetIceCaseTopping();
+        int[] iceCase = SettingData.GetIceCaseCup();
+        int[] iceCreamCase = SettingData.GetIceCaseCream();
+        int[] iceToppingCase = SettingData.GetIceCaseTopping();
+        int[] iceCupCase = SettingData.GetIceCup();
+        int[] iceCreamCase_ = SettingData.GetIceCream();
+        int[] iceToppingCase_ = SettingData.GetIceTopping();
+        // The slot loops below read fixed counts of 3, 15 and 4, so the case arrays must hold at
+        // least that many entries.
         // All six lists are rebuilt on every scene load. The *Customer lists end up holding only
         // the items actually on the counter, which customer orders can draw from.
         SettingData.ListCupUnlook = new System.Collections.ArrayList();

@@ -726,14 +726,11 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 	
 	//***Set value of item of case of shop
 	public void SetvaluItemCaseShop(){
-		// The new arrays are replaced at once by the SettingData arrays. Their lengths of 3, 15
-		// and 4 must match what SettingData returns, or the loops go out of range.
-		int[] caseshopcup = new int[3];
-		int[] caseshopcream = new int[15];
-		int[] caseshopTopping = new int[4];
-		caseshopcup = SettingData.GetIceCaseCup();
-		caseshopcream = SettingData.GetIceCaseCream ();
-		caseshopTopping = SettingData.GetIceCaseTopping ();
+		// The loops read 3, 15 and 4 entries, so the SettingData arrays must hold at least that
+		// many, or the loops go out of range.
+		int[] caseshopcup = SettingData.GetIceCaseCup();
+		int[] caseshopcream = SettingData.GetIceCaseCream ();
+		int[] caseshopTopping = SettingData.GetIceCaseTopping ();
 		for (int i = 0 ; i < 3; i++) {
 			// When cup case 0 is unowned, no switch case matches it, so SettingItemCase is never
 			// called for it and it keeps its prefab state.
@@ -849,8 +846,7 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 		// Rows are instantiated here. This should run once per scene load; a second call would add
 		// another 30 rows under GroupItemCream.
 		ListItemCream = new ItemCream[30];
-		int[] listshops = new int[30];
-		listshops = SettingData.GetIceCream ();
+		int[] listshops = SettingData.GetIceCream ();
 		// Each row sits 109.41 units below the previous one, so row 5 is at y -547.05.
 		for (int i = 0; i < 30; i++) {
 						GameObject ContentNewItem = Instantiate (ItemCream) as GameObject;
@@ -880,8 +876,7 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 	/// 29. The panel then springs to a y offset that grows with the number of visible rows.
 	/// </summary>
 	public void CheckListItemCream(){
-		int[] listshops = new int[30];
-		listshops = SettingData.GetIceCream ();
+		int[] listshops = SettingData.GetIceCream ();
 		// In this first branch only rows 4..29 are hidden. Rows 0..3 keep whatever active state
 		// they already had.
 		if (listshops [2] == 0 || listshops [3] == 0) {
@@ -1010,8 +1005,7 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 	/// </summary>
 	public void ResetListCream(){
 		ChageCoin ();
-		int[] listshops = new int[30];
-		listshops = SettingData.GetIceCream ();
+		int[] listshops = SettingData.GetIceCream ();
 		for (int i = 0; i < 30; i++) {
 					if (listshops [i] != 0) {
 							ListItemCream [i].SettingItemCream (i, OneStartGame.listtxtCream [i], 0);
@@ -1028,8 +1022,7 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 	//***Set value of item cup
 	public void SetvalueItemCup(){
 		ListItemCup = new ItemCup[10];
-		int[] listshops = new int[10];
-		listshops = SettingData.GetIceCup ();
+		int[] listshops = SettingData.GetIceCup ();
 		for (int i = 0; i < 10; i++) {
 			GameObject ContentNewItem = Instantiate (ItemCup) as GameObject;
 			ContentNewItem.transform.parent = GroupItemCup;
@@ -1056,8 +1049,7 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 	/// index 0 is never checked.
 	/// </summary>
 	public void CheckListItemCup(){
-		int[] listshops = new int[10];
-		listshops = SettingData.GetIceCup ();
+		int[] listshops = SettingData.GetIceCup ();
 		if (listshops [1] == 0) {
 			for (int i = 0; i < 2; i++) {
 				_listItemCreatCup [i].SetActive (true);
@@ -1114,8 +1106,7 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 	}
 	public void ResetListCup(){
 		ChageCoin ();
-		int[] listshops = new int[10];
-		listshops = SettingData.GetIceCup ();
+		int[] listshops = SettingData.GetIceCup ();
 		for (int i = 0; i < 10; i++) {
 			if (listshops[i] != 0)
 			{
@@ -1138,8 +1129,7 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 	//***Set value of item topping
 	public void SetvalueItemTopping(){
 		ListItemTopping = new ItemTopping[10];
-		int[] listshops = new int[10];
-		listshops = SettingData.GetIceTopping ();
+		int[] listshops = SettingData.GetIceTopping ();
 		for (int i = 0; i < 10; i++) {
 						GameObject ContentNewItem = Instantiate (ItemTopping) as GameObject;
 						ContentNewItem.transform.parent = GroupItemCTopping;
@@ -1163,8 +1153,7 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 	/// so they keep their current state.
 	/// </summary>
 	public void CheckListItemTopping(){
-		int[] listshops = new int[10];
-		listshops = SettingData.GetIceTopping ();
+		int[] listshops = SettingData.GetIceTopping ();
 		if (listshops [1] == 0 ) {
 			for (int i = 2; i < 10; i++) {
 				_listItemCreatTopping [i].SetActive (false);
@@ -1218,8 +1207,7 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 	}
 	public void ResetListTopping(){
 		ChageCoin ();
-		int[] listshops = new int[10];
-		listshops = SettingData.GetIceTopping ();
+		int[] listshops = SettingData.GetIceTopping ();
 		for (int i = 0; i < 10; i++) {
 			if (listshops[i] != 0)
 			{
@@ -1239,8 +1227,7 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 	//***Set value of item people
 	public void SetvalueItemMan(){
 		ListItemCharsale = new ItemCharSales[7];
-		int[] listshops = new int[7];
-		listshops = SettingData.GetMan ();
+		int[] listshops = SettingData.GetMan ();
 		for (int i = 0; i < 7; i++) {
 						GameObject ContentNewItem = Instantiate (ItemChar) as GameObject;
 						ContentNewItem.transform.parent = GroupItemCharSales;
@@ -1265,8 +1252,7 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 	/// previous one is owned. Rows 0 and 1 are not activated in the first branch.
 	/// </summary>
 	public void CheckListItemChar(){
-		int[] listshops = new int[7];
-		listshops = SettingData.GetMan ();
+		int[] listshops = SettingData.GetMan ();
 		if (listshops [1] == 0 ) {
 			for (int i = 2; i < 7; i++) {
 				_listItemCreatChar [i].SetActive (false);
@@ -1318,8 +1304,7 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 	}
 	public void ResetListMan(){
 		ChageCoin ();
-		int[] listshops = new int[7];
-		listshops = SettingData.GetMan ();
+		int[] listshops = SettingData.GetMan ();
 		for (int i = 0; i < 7; i++) {
 			if (listshops[i] != 0)
 			{
@@ -1336,36 +1321,29 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 	//// get mincoin
 	private void GetMinCoin(){
 		ArrayList arrlistItemSales = new ArrayList ();
-		int[] listshops = new int[7];
-		listshops = SettingData.GetMan ();
+		int[] listshops = SettingData.GetMan ();
 		for (int i = 0; i < 7; i++) {
 			if (listshops [i] == 0)
 				arrlistItemSales.Add(listCostChar[i]);
 		}
-		int[] listshopTopping = new int[10];
-		listshopTopping = SettingData.GetIceTopping ();
+		int[] listshopTopping = SettingData.GetIceTopping ();
 		for (int i = 0; i < 10; i++) {
 			if (listshopTopping [i] == 0)
 				arrlistItemSales.Add(listCostTopping[i]);
 		}
-		int[] listshopCup = new int[10];
-		listshopCup = SettingData.GetIceCup ();
+		int[] listshopCup = SettingData.GetIceCup ();
 		for (int i = 0; i < 10; i++) {
 			if (listshopCup [i] == 0)
 				arrlistItemSales.Add(listCostCup[i]);
 		}
-		int[] listshopCream = new int[30];
-		listshopCream = SettingData.GetIceCream ();
+		int[] listshopCream = SettingData.GetIceCream ();
 		for (int i = 0; i < 30; i++) {
 			if (listshopCream [i] == 0)
 				arrlistItemSales.Add(listCostCream[i]);
 		}
-		int[] listshopCup_Case = new int[3];
-		int[] listshopCream_Case = new int[15];
-		int[] listshopTopping_Case = new int[4];
-		listshopCup_Case = SettingData.GetIceCaseCup();
-		listshopCream_Case = SettingData.GetIceCaseCream ();
-		listshopTopping_Case = SettingData.GetIceCaseTopping ();
+		int[] listshopCup_Case = SettingData.GetIceCaseCup();
+		int[] listshopCream_Case = SettingData.GetIceCaseCream ();
+		int[] listshopTopping_Case = SettingData.GetIceCaseTopping ();
 		for (int i = 0 ; i < 3; i++) {
 			// Cup case 0 adds no price when unowned, so it never lowers the minimum.
 			if (listshopCup_Case [i] == 0) {
