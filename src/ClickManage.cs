@@ -161,14 +161,12 @@ public class ClickManage : MonoBehaviour
             SettingData.SetMusic(0);
             lbMusic.text = OneStartGame._txtmusicOff;
             // Needs a scene object named "StartGame" carrying OneStartGame. If it is missing, Find
-            // returns null and the next line throws.
-            GameObject g = GameObject.Find("StartGame");
-            g.GetComponent<OneStartGame>().StopMusic();
+            // returns null and this line throws.
+            GameObject.Find("StartGame").GetComponent<OneStartGame>().StopMusic();
         } else {
             SettingData.SetMusic(1);
             lbMusic.text = OneStartGame._txtmusicOn;
-            GameObject g = GameObject.Find("StartGame");
-            g.GetComponent<OneStartGame>().RePlayMusic();
+            GameObject.Find("StartGame").GetComponent<OneStartGame>().RePlayMusic();
         }
     }
 

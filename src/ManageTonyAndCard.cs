@@ -47,8 +47,7 @@ public class ManageTonyAndCard : MonoSingleton<ManageTonyAndCard> {
 		RandomCard();
 		isClick=true;
 		Changetbg();
-		GameObject localstartgame=GameObject.Find("StartGame");
-		localstartgame.GetComponent<OneStartGame>().RePlayMusicInDay(3);
+		GameObject.Find("StartGame").GetComponent<OneStartGame>().RePlayMusicInDay(3);
 	}
 	public void RandomCard(){
 

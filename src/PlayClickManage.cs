@@ -131,8 +131,8 @@ public class PlayClickManage : MonoSingleton<PlayClickManage>
         SetUPMapCream();
         // Reset for every level. ListNullCustomer holds the customer slots still empty.
         // ListNullVtCus holds the x position that belongs to a freed slot.
-        SettingData.ListNullCustomer = new System.Collections.ArrayList();
-        SettingData.ListNullVtCus = new System.Collections.ArrayList();
+        SettingData.ListNullCustomer = new ArrayList();
+        SettingData.ListNullVtCus = new ArrayList();
 
         // The day decides the queue size shown on lbPeople, the cream limit, and the range of the
         // first order index. Integer Random.Range excludes its upper bound, so Range(0, 6) gives
@@ -552,7 +552,7 @@ public class PlayClickManage : MonoSingleton<PlayClickManage>
         _tweencream6 = _scalecream6.gameObject.GetComponent<TweenPosition>();
         _tweencream7 = _scalecream7.gameObject.GetComponent<TweenPosition>();
         SettingData.score = 0;
-        SettingData.ListCreamCreat = new System.Collections.ArrayList();
+        SettingData.ListCreamCreat = new ArrayList();
         lbCoin.text = 0 + "";
         Changetbg();
         // Time scale is restored here because pausing sets it to 0, and leaving the level from
@@ -743,16 +743,15 @@ public class PlayClickManage : MonoSingleton<PlayClickManage>
     }
 
     /// <summary>
-    /// Sets up customer slot ItemCustomer. maxCus_ is the order index, and its band sets the
+    /// Sets up customer slot ItemCustomer. maxCus is the order index, and its band sets the
     /// patience _time for each difficulty. Higher bands give less time: 0–5 gives 40/30/14 s for
     /// EASY/NORMAL/HARD, 6–11 gives 36/26/12, 12–17 gives 32/22/8, and 18 or more gives 28/18/6.
     /// For example, on day 19 on HARD, index 15 gives 8 s. If the difficulty string is none of the
     /// three, _time keeps the value from the previous call.
     /// </summary>
-    public void RanDomValueCUS(int ItemCustomer, int maxCus_, float _vt, int maxCream)
+    public void RanDomValueCUS(int ItemCustomer, int maxCus, float _vt, int maxCream)
     {
         ListCustomer[ItemCustomer].active = true;
-        int maxCus = maxCus_;
         switch (maxCus)
         {
             case 0:
@@ -945,12 +944,12 @@ public class PlayClickManage : MonoSingleton<PlayClickManage>
         // least that many entries.
         // All six lists are rebuilt on every scene load. The *Customer lists end up holding only
         // the items actually on the counter, which customer orders can draw from.
-        SettingData.ListCupUnlook = new System.Collections.ArrayList();
-        SettingData.ListCreamUnlook = new System.Collections.ArrayList();
-        SettingData.ListToppingUnlook = new System.Collections.ArrayList();
-        SettingData.ListCupCustomer = new System.Collections.ArrayList();
-        SettingData.ListCreamCustomer = new System.Collections.ArrayList();
-        SettingData.ListToppingCustomer = new System.Collections.ArrayList();
+        SettingData.ListCupUnlook = new ArrayList();
+        SettingData.ListCreamUnlook = new ArrayList();
+        SettingData.ListToppingUnlook = new ArrayList();
+        SettingData.ListCupCustomer = new ArrayList();
+        SettingData.ListCreamCustomer = new ArrayList();
+        SettingData.ListToppingCustomer = new ArrayList();
         for (int n = iceCupCase.Length - 1; n >= 0; n--)
         {
             if (iceCupCase[n] == 1)

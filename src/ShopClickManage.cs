@@ -209,7 +209,6 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 	public AudioClip[] listaudioOver;
 	public AudioClip[] listaudiohightsocre;
 	
-	private GameObject manaaudio;
 	private OneStartGame audiobg;
 
 	public ParticleSystem effhightscore;
@@ -236,9 +235,7 @@ public class ShopClickManage : MonoSingleton<ShopClickManage> {
 
 		// Runs before anything else, so a day milestone is unlocked even if a later step fails.
 		checkAchievenment ();
-		manaaudio = GameObject.Find ("StartGame");
-
-		audiobg = manaaudio.GetComponent<OneStartGame> ();
+		audiobg = GameObject.Find ("StartGame").GetComponent<OneStartGame> ();
 
 		// The flag limits the text load to once while it stays false. The localized name arrays
 		// are static on OneStartGame, so later scene loads reuse them.
