@@ -168,26 +168,26 @@ public class CustomerSetting : MonoSingleton<CustomerSetting> {
 
         // Random.Range with ints excludes the max, so an empty cup pool makes the index lookup
         // throw.
-        int a = Random.Range(0, SettingData.ListCupCustomer.Count);
-        listCream[0].sprite2D = listSpcup[(int)SettingData.ListCupCustomer[a]];
-        ListCreamChoose.Add((int)SettingData.ListCupCustomer[a]);
+        int cupIndex = Random.Range(0, SettingData.ListCupCustomer.Count);
+        listCream[0].sprite2D = listSpcup[(int)SettingData.ListCupCustomer[cupIndex]];
+        ListCreamChoose.Add((int)SettingData.ListCupCustomer[cupIndex]);
 		switch (_cream1) {
 		case 0:
 			listCream [1].enabled = false;
 			break;
 		case 1:
-                int b = Random.Range(0, SettingData.ListCreamCustomer.Count);
-                listCream[1].sprite2D = listSpcream[(int)SettingData.ListCreamCustomer[b]];
+                int creamIndex = Random.Range(0, SettingData.ListCreamCustomer.Count);
+                listCream[1].sprite2D = listSpcream[(int)SettingData.ListCreamCustomer[creamIndex]];
 			listCream [1].enabled = true;
-                ListCreamChoose.Add((int)SettingData.ListCreamCustomer[b]);
+                ListCreamChoose.Add((int)SettingData.ListCreamCustomer[creamIndex]);
 			break;
 		case 2:
-                int c = Random.Range(0, SettingData.ListToppingCustomer.Count);
-                listCream[1].sprite2D = listSptoping[(int)SettingData.ListToppingCustomer[c]];
+                int toppingIndex = Random.Range(0, SettingData.ListToppingCustomer.Count);
+                listCream[1].sprite2D = listSptoping[(int)SettingData.ListToppingCustomer[toppingIndex]];
 			listCream [1].enabled = true;
                 // The +30 offset must match the one InfoIceCase adds when a topping is tapped, or
                 // Compare never matches.
-                ListCreamChoose.Add((int)SettingData.ListToppingCustomer[c] + 30);
+                ListCreamChoose.Add((int)SettingData.ListToppingCustomer[toppingIndex] + 30);
 			break;
 		}
 		switch (_cream2) {
@@ -195,16 +195,16 @@ public class CustomerSetting : MonoSingleton<CustomerSetting> {
 			listCream [2].enabled = false;
 			break;
 		case 1:
-                int d = Random.Range(0, SettingData.ListCreamCustomer.Count);
-                listCream[2].sprite2D = listSpcream[(int)SettingData.ListCreamCustomer[d]];
+                int creamIndex = Random.Range(0, SettingData.ListCreamCustomer.Count);
+                listCream[2].sprite2D = listSpcream[(int)SettingData.ListCreamCustomer[creamIndex]];
 			listCream [2].enabled = true;
-                ListCreamChoose.Add((int)SettingData.ListCreamCustomer[d]);
+                ListCreamChoose.Add((int)SettingData.ListCreamCustomer[creamIndex]);
 			break;
 		case 2:
-                int e = Random.Range(0, SettingData.ListToppingCustomer.Count);
-                listCream[2].sprite2D = listSptoping[(int)SettingData.ListToppingCustomer[e]];
+                int toppingIndex = Random.Range(0, SettingData.ListToppingCustomer.Count);
+                listCream[2].sprite2D = listSptoping[(int)SettingData.ListToppingCustomer[toppingIndex]];
 			listCream [2].enabled = true;
-                ListCreamChoose.Add((int)SettingData.ListToppingCustomer[e]+30);
+                ListCreamChoose.Add((int)SettingData.ListToppingCustomer[toppingIndex]+30);
 			break;
 		}
 		switch (_cream3) {
@@ -212,16 +212,16 @@ public class CustomerSetting : MonoSingleton<CustomerSetting> {
 			listCream [3].enabled = false;
 			break;
 		case 1:
-                int f = Random.Range(0, SettingData.ListCreamCustomer.Count);
-                listCream[3].sprite2D = listSpcream[(int)SettingData.ListCreamCustomer[f]];
+                int creamIndex = Random.Range(0, SettingData.ListCreamCustomer.Count);
+                listCream[3].sprite2D = listSpcream[(int)SettingData.ListCreamCustomer[creamIndex]];
 			listCream [3].enabled = true;
-                ListCreamChoose.Add((int)SettingData.ListCreamCustomer[f]);
+                ListCreamChoose.Add((int)SettingData.ListCreamCustomer[creamIndex]);
 			break;
 		case 2:
-                int g = Random.Range(0, SettingData.ListToppingCustomer.Count);
-                listCream[3].sprite2D = listSptoping[(int)SettingData.ListToppingCustomer[g]];
+                int toppingIndex = Random.Range(0, SettingData.ListToppingCustomer.Count);
+                listCream[3].sprite2D = listSptoping[(int)SettingData.ListToppingCustomer[toppingIndex]];
 			listCream [3].enabled = true;
-                ListCreamChoose.Add((int)SettingData.ListToppingCustomer[g]+30);
+                ListCreamChoose.Add((int)SettingData.ListToppingCustomer[toppingIndex]+30);
 			break;
 		}
 		switch (_cream4) {
@@ -229,16 +229,16 @@ public class CustomerSetting : MonoSingleton<CustomerSetting> {
 			listCream [4].enabled = false;
 			break;
 		case 1:
-                int h = Random.Range(0, SettingData.ListCreamCustomer.Count);
-                listCream[4].sprite2D = listSpcream[(int)SettingData.ListCreamCustomer[h]];
+                int creamIndex = Random.Range(0, SettingData.ListCreamCustomer.Count);
+                listCream[4].sprite2D = listSpcream[(int)SettingData.ListCreamCustomer[creamIndex]];
 			listCream [4].enabled = true;
-                ListCreamChoose.Add((int)SettingData.ListCreamCustomer[h]);
+                ListCreamChoose.Add((int)SettingData.ListCreamCustomer[creamIndex]);
 			break;
 		case 2:
-                int i = Random.Range(0, SettingData.ListToppingCustomer.Count);
-                listCream[4].sprite2D = listSptoping[(int)SettingData.ListToppingCustomer[i]];
+                int toppingIndex = Random.Range(0, SettingData.ListToppingCustomer.Count);
+                listCream[4].sprite2D = listSptoping[(int)SettingData.ListToppingCustomer[toppingIndex]];
 			listCream [4].enabled = true;
-                ListCreamChoose.Add((int)SettingData.ListToppingCustomer[i] + 30);
+                ListCreamChoose.Add((int)SettingData.ListToppingCustomer[toppingIndex] + 30);
 			break;
 		}
 
@@ -247,16 +247,16 @@ public class CustomerSetting : MonoSingleton<CustomerSetting> {
 			listCream [5].enabled = false;
 			break;
 		case 1:
-                int j = Random.Range(0, SettingData.ListCreamCustomer.Count);
-                listCream[5].sprite2D = listSpcream[(int)SettingData.ListCreamCustomer[j]];
+                int creamIndex = Random.Range(0, SettingData.ListCreamCustomer.Count);
+                listCream[5].sprite2D = listSpcream[(int)SettingData.ListCreamCustomer[creamIndex]];
 			listCream [5].enabled = true;
-                ListCreamChoose.Add((int)SettingData.ListCreamCustomer[j]);
+                ListCreamChoose.Add((int)SettingData.ListCreamCustomer[creamIndex]);
 			break;
 		case 2:
-                int k = Random.Range(0, SettingData.ListToppingCustomer.Count);
-                listCream[5].sprite2D = listSptoping[(int)SettingData.ListToppingCustomer[k]];
+                int toppingIndex = Random.Range(0, SettingData.ListToppingCustomer.Count);
+                listCream[5].sprite2D = listSptoping[(int)SettingData.ListToppingCustomer[toppingIndex]];
 			listCream [5].enabled = true;
-                ListCreamChoose.Add((int)SettingData.ListToppingCustomer[k] + 30);
+                ListCreamChoose.Add((int)SettingData.ListToppingCustomer[toppingIndex] + 30);
 			break;
 		}
 
@@ -265,16 +265,16 @@ public class CustomerSetting : MonoSingleton<CustomerSetting> {
 			listCream [6].enabled = false;
 			break;
 		case 1:
-                int l = Random.Range(0, SettingData.ListCreamCustomer.Count);
-                listCream[6].sprite2D = listSpcream[(int)SettingData.ListCreamCustomer[l]];
+                int creamIndex = Random.Range(0, SettingData.ListCreamCustomer.Count);
+                listCream[6].sprite2D = listSpcream[(int)SettingData.ListCreamCustomer[creamIndex]];
 			listCream [6].enabled = true;
-                ListCreamChoose.Add((int)SettingData.ListCreamCustomer[l]);
+                ListCreamChoose.Add((int)SettingData.ListCreamCustomer[creamIndex]);
 			break;
 		case 2:
-                int m = Random.Range(0, SettingData.ListToppingCustomer.Count);
-                listCream[6].sprite2D = listSptoping[(int)SettingData.ListToppingCustomer[m]];
+                int toppingIndex = Random.Range(0, SettingData.ListToppingCustomer.Count);
+                listCream[6].sprite2D = listSptoping[(int)SettingData.ListToppingCustomer[toppingIndex]];
 			listCream [6].enabled = true;
-                ListCreamChoose.Add((int)SettingData.ListToppingCustomer[m] + 30);
+                ListCreamChoose.Add((int)SettingData.ListToppingCustomer[toppingIndex] + 30);
 			break;
 		}
 
@@ -283,17 +283,17 @@ public class CustomerSetting : MonoSingleton<CustomerSetting> {
 			listCream [7].enabled = false;
 			break;
 		case 1:
-                int n = Random.Range(0, SettingData.ListCreamCustomer.Count);
-                listCream[7].sprite2D = listSpcream[(int)SettingData.ListCreamCustomer[n]];
+                int creamIndex = Random.Range(0, SettingData.ListCreamCustomer.Count);
+                listCream[7].sprite2D = listSpcream[(int)SettingData.ListCreamCustomer[creamIndex]];
 			listCream [7].enabled = true;
-                ListCreamChoose.Add((int)SettingData.ListCreamCustomer[n]);
+                ListCreamChoose.Add((int)SettingData.ListCreamCustomer[creamIndex]);
 			break;
 		
 		case 2:
-                int o = Random.Range(0, SettingData.ListToppingCustomer.Count);
-                listCream[7].sprite2D = listSptoping[(int)SettingData.ListToppingCustomer[o]];
+                int toppingIndex = Random.Range(0, SettingData.ListToppingCustomer.Count);
+                listCream[7].sprite2D = listSptoping[(int)SettingData.ListToppingCustomer[toppingIndex]];
 			listCream [7].enabled = true;
-                ListCreamChoose.Add((int)SettingData.ListToppingCustomer[o] + 30);
+                ListCreamChoose.Add((int)SettingData.ListToppingCustomer[toppingIndex] + 30);
 			break;
 		}
 		

@@ -30,7 +30,7 @@ public class ManaSpeedContest : MonoSingleton<ManaSpeedContest> {
 	public InfoCaseIceSpeed[] listTop;
 	public ArrayList ListChooseRdCup,ListChooseRdCream,ListChooseRdTop;
 	public ArrayList ListRdIce1,ListRdIce2;
-	private int cache;
+	private int rdIndex;
 	private ArrayList dsCup,dscream,dstop;
 	public int isClickIce,countClickIce,vtendice1,vtendice2;
 	public bool isClickIceCase,isCountDownTime;
@@ -134,19 +134,19 @@ public class ManaSpeedContest : MonoSingleton<ManaSpeedContest> {
 			dscream.Add(i);
 		}
 		for(int j=0;j<5;j++){
-			cache=Random.Range(0,dsCup.Count);
-			listCup[j].SettingCaseIce((int)dsCup[cache]);
-			dsCup.RemoveAt(cache);
+			rdIndex=Random.Range(0,dsCup.Count);
+			listCup[j].SettingCaseIce((int)dsCup[rdIndex]);
+			dsCup.RemoveAt(rdIndex);
 		}
 		for(int j=0;j<20;j++){
-			cache=Random.Range(0,dscream.Count);
-			listCream[j].SettingCaseIce((int)dscream[cache]);
-			dscream.RemoveAt(cache);
+			rdIndex=Random.Range(0,dscream.Count);
+			listCream[j].SettingCaseIce((int)dscream[rdIndex]);
+			dscream.RemoveAt(rdIndex);
 		}
 		for(int j=0;j<5;j++){
-			cache=Random.Range(0,dstop.Count);
-			listTop[j].SettingCaseIce((int)dstop[cache]);
-			dstop.RemoveAt(cache);
+			rdIndex=Random.Range(0,dstop.Count);
+			listTop[j].SettingCaseIce((int)dstop[rdIndex]);
+			dstop.RemoveAt(rdIndex);
 		}
 
 		// ListChooseRdCup, ListChooseRdCream and ListChooseRdTop are only created empty here; they
@@ -243,13 +243,13 @@ public class ManaSpeedContest : MonoSingleton<ManaSpeedContest> {
 			 // Reuses rd declared in case 1; switch sections share one scope in C#.
 			 rd=Random.Range(2,8);
 			for(int i=0;i<rd;i++){
-				int locla=Random.Range(0,ListChooseRdCream.Count);
+				int local=Random.Range(0,ListChooseRdCream.Count);
 				
 				if(i==rd-1){
-					locla=Random.Range(0,ListChooseRdTop.Count);
-					ListRdIce2.Add(ListChooseRdTop[locla]);
+					local=Random.Range(0,ListChooseRdTop.Count);
+					ListRdIce2.Add(ListChooseRdTop[local]);
 				}else{
-					ListRdIce2.Add(ListChooseRdCream[locla]);
+					ListRdIce2.Add(ListChooseRdCream[local]);
 				}
 			}
 			vtendice2=ListRdIce2.Count-1;

@@ -934,12 +934,12 @@ public class PlayClickManage : MonoSingleton<PlayClickManage>
     void SetUPMapCream()
     {
 
-        int[] iceCase = SettingData.GetIceCaseCup();
-        int[] iceCreamCase = SettingData.GetIceCaseCream();
-        int[] iceToppingCase = SettingData.GetIceCaseTopping();
-        int[] iceCupCase = SettingData.GetIceCup();
-        int[] iceCreamCase_ = SettingData.GetIceCream();
-        int[] iceToppingCase_ = SettingData.GetIceTopping();
+        int[] iceCaseCup = SettingData.GetIceCaseCup();
+        int[] iceCaseCream = SettingData.GetIceCaseCream();
+        int[] iceCaseTopping = SettingData.GetIceCaseTopping();
+        int[] iceCup = SettingData.GetIceCup();
+        int[] iceCream = SettingData.GetIceCream();
+        int[] iceTopping = SettingData.GetIceTopping();
         // The slot loops below read fixed counts of 3, 15 and 4, so the case arrays must hold at
         // least that many entries.
         // All six lists are rebuilt on every scene load. The *Customer lists end up holding only
@@ -950,111 +950,111 @@ public class PlayClickManage : MonoSingleton<PlayClickManage>
         SettingData.ListCupCustomer = new ArrayList();
         SettingData.ListCreamCustomer = new ArrayList();
         SettingData.ListToppingCustomer = new ArrayList();
-        for (int n = iceCupCase.Length - 1; n >= 0; n--)
+        for (int n = iceCup.Length - 1; n >= 0; n--)
         {
-            if (iceCupCase[n] == 1)
+            if (iceCup[n] == 1)
             {
                 SettingData.ListCupUnlook.Add(n);
             }
         }
-        for (int n1 = iceCreamCase_.Length - 1; n1 >= 0; n1--)
+        for (int n = iceCream.Length - 1; n >= 0; n--)
         {
-            if (iceCreamCase_[n1] == 1)
+            if (iceCream[n] == 1)
             {
-                SettingData.ListCreamUnlook.Add(n1);
+                SettingData.ListCreamUnlook.Add(n);
             }
         }
-        for (int n2 = iceToppingCase_.Length - 1; n2 >= 0; n2--)
+        for (int n = iceTopping.Length - 1; n >= 0; n--)
         {
-            if (iceToppingCase_[n2] == 1)
+            if (iceTopping[n] == 1)
             {
-                SettingData.ListToppingUnlook.Add(n2);
+                SettingData.ListToppingUnlook.Add(n);
             }
         }
 
         // A case value of 0 hides the slot completely. Any other value shows the slot and tries to
         // give it an unlocked cup.
-        for (int n3 = 0; n3 < 3; n3++)
+        for (int n = 0; n < 3; n++)
         {
-            if (iceCase[n3] == 0)
+            if (iceCaseCup[n] == 0)
             {
-                ListCup[n3].SetActive(false);
+                ListCup[n].SetActive(false);
             }
             else
             {
                 if (SettingData.ListCupUnlook.Count != 0)
                 {
 
-                    int iceCase_CupUnloook = UnityEngine.Random.Range(0, SettingData.ListCupUnlook.Count);
+                    int cupIndex = UnityEngine.Random.Range(0, SettingData.ListCupUnlook.Count);
                     // Sprite names are 1-based while item indices are 0-based, so item 0 shows
                     // "box_cc1".
-                    ListCup[n3].GetComponentInChildren<UISprite>().spriteName = "box_cc" + ((int)SettingData.ListCupUnlook[iceCase_CupUnloook] + 1);
-                    ListCup[n3].GetComponent<InfoIceCase>().valueIce = (int)SettingData.ListCupUnlook[iceCase_CupUnloook];
-                    SettingData.ListCupCustomer.Add((int)SettingData.ListCupUnlook[iceCase_CupUnloook]);
-                    ListCup[n3].GetComponent<InfoIceCase>().ItisItemtru = true;
-                    SettingData.ListCupUnlook.RemoveAt(iceCase_CupUnloook);
+                    ListCup[n].GetComponentInChildren<UISprite>().spriteName = "box_cc" + ((int)SettingData.ListCupUnlook[cupIndex] + 1);
+                    ListCup[n].GetComponent<InfoIceCase>().valueIce = (int)SettingData.ListCupUnlook[cupIndex];
+                    SettingData.ListCupCustomer.Add((int)SettingData.ListCupUnlook[cupIndex]);
+                    ListCup[n].GetComponent<InfoIceCase>().ItisItemtru = true;
+                    SettingData.ListCupUnlook.RemoveAt(cupIndex);
                 }
                 else
                 {
-                    ListCup[n3].GetComponent<InfoIceCase>().ItisItemtru = false;
+                    ListCup[n].GetComponent<InfoIceCase>().ItisItemtru = false;
                 }
             }
         }
 
-        for (int n5 = 0; n5 < 15; n5++)
+        for (int n = 0; n < 15; n++)
         {
-            if (iceCreamCase[n5] == 0)
+            if (iceCaseCream[n] == 0)
             {
-                ListCream[n5].SetActive(false);
+                ListCream[n].SetActive(false);
             }
             else
             {
                 if (SettingData.ListCreamUnlook.Count != 0)
                 {
-                    int iceCase_CreamUnloook = UnityEngine.Random.Range(0, SettingData.ListCreamUnlook.Count);
+                    int creamIndex = UnityEngine.Random.Range(0, SettingData.ListCreamUnlook.Count);
                     // Same 1-based naming as the cups, so cream item 4 uses "box_ic5".
-                    ListCream[n5].GetComponentInChildren<UISprite>().spriteName = "box_ic" + ((int)SettingData.ListCreamUnlook[iceCase_CreamUnloook] + 1);
-                    ListCream[n5].GetComponent<InfoIceCase>().valueIce = (int)SettingData.ListCreamUnlook[iceCase_CreamUnloook];
-                    SettingData.ListCreamCustomer.Add((int)SettingData.ListCreamUnlook[iceCase_CreamUnloook]);
+                    ListCream[n].GetComponentInChildren<UISprite>().spriteName = "box_ic" + ((int)SettingData.ListCreamUnlook[creamIndex] + 1);
+                    ListCream[n].GetComponent<InfoIceCase>().valueIce = (int)SettingData.ListCreamUnlook[creamIndex];
+                    SettingData.ListCreamCustomer.Add((int)SettingData.ListCreamUnlook[creamIndex]);
 
-                    SettingData.ListCreamUnlook.RemoveAt(iceCase_CreamUnloook);
-                    ListCream[n5].GetComponent<InfoIceCase>().ItisItemtru = true;
+                    SettingData.ListCreamUnlook.RemoveAt(creamIndex);
+                    ListCream[n].GetComponent<InfoIceCase>().ItisItemtru = true;
                 }
                 else
                 {
-                    ListCream[n5].GetComponent<InfoIceCase>().ItisItemtru = false;
+                    ListCream[n].GetComponent<InfoIceCase>().ItisItemtru = false;
                 }
             }
         }
 
         // Builds a string of the topping case flags that is only printed to the log.
-        string ee = string.Empty;
-        for (int n4 = 0; n4 < 4; n4++)
+        string toppingCaseFlags = string.Empty;
+        for (int n = 0; n < 4; n++)
         {
-            ee = ee + "_" + iceToppingCase[n4];
-            if (iceToppingCase[n4] == 0)
+            toppingCaseFlags = toppingCaseFlags + "_" + iceCaseTopping[n];
+            if (iceCaseTopping[n] == 0)
             {
-                Listtopping[n4].SetActive(false);
+                Listtopping[n].SetActive(false);
             }
             else
             {
                 if (SettingData.ListToppingUnlook.Count != 0)
                 {
-                    int iceCase_ToppingUnloook = UnityEngine.Random.Range(0, SettingData.ListToppingUnlook.Count);
+                    int toppingIndex = UnityEngine.Random.Range(0, SettingData.ListToppingUnlook.Count);
                     // Topping item 0 uses "box_tp1".
-                    Listtopping[n4].GetComponentInChildren<UISprite>().spriteName = "box_tp" + ((int)SettingData.ListToppingUnlook[iceCase_ToppingUnloook] + 1);
-                    Listtopping[n4].GetComponent<InfoIceCase>().valueIce = (int)SettingData.ListToppingUnlook[iceCase_ToppingUnloook];
-                    SettingData.ListToppingCustomer.Add((int)SettingData.ListToppingUnlook[iceCase_ToppingUnloook]);
-                    SettingData.ListToppingUnlook.RemoveAt(iceCase_ToppingUnloook);
-                    Listtopping[n4].GetComponent<InfoIceCase>().ItisItemtru = true;
+                    Listtopping[n].GetComponentInChildren<UISprite>().spriteName = "box_tp" + ((int)SettingData.ListToppingUnlook[toppingIndex] + 1);
+                    Listtopping[n].GetComponent<InfoIceCase>().valueIce = (int)SettingData.ListToppingUnlook[toppingIndex];
+                    SettingData.ListToppingCustomer.Add((int)SettingData.ListToppingUnlook[toppingIndex]);
+                    SettingData.ListToppingUnlook.RemoveAt(toppingIndex);
+                    Listtopping[n].GetComponent<InfoIceCase>().ItisItemtru = true;
                 }
                 else
                 {
-                    Listtopping[n4].GetComponent<InfoIceCase>().ItisItemtru = false;
+                    Listtopping[n].GetComponent<InfoIceCase>().ItisItemtru = false;
                 }
             }
         }
-        print("ds Top" + ee);
+        print("ds Top" + toppingCaseFlags);
     }
 
     /// <summary>
