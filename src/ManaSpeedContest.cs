@@ -178,7 +178,6 @@ public class ManaSpeedContest : MonoSingleton<ManaSpeedContest> {
 				countClickIce=0;
 				animIce2.Play("AnimIceSpeed");
 				vtice1.localPosition=new Vector3(299f,0f,0f);
-				countClickIce=0;
 			}
 			break;
 		case 2:
@@ -196,7 +195,6 @@ public class ManaSpeedContest : MonoSingleton<ManaSpeedContest> {
 				countClickIce=0;
 				animIce1.Play("AnimIceSpeed");
 				vtice2.localPosition=new Vector3(299f,0f,0f);
-				countClickIce=0;
 			}
 			break;
 		}
